@@ -1,4 +1,3 @@
-using frmEasyUpdate;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 

@@ -42,6 +42,9 @@ namespace zenneRa
             this.lblPasswortOrga = new System.Windows.Forms.Label();
             this.txtPassowortOrga = new System.Windows.Forms.TextBox();
             this.grpBoxEmpty = new System.Windows.Forms.GroupBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnAbbrechen = new System.Windows.Forms.Button();
+            this.llblTeamviewer = new System.Windows.Forms.LinkLabel();
             this.grpBoxLoginAbsenderID.SuspendLayout();
             this.grpBoxProxy.SuspendLayout();
             this.grpBoxAnmeldeverfahren.SuspendLayout();
@@ -322,11 +325,45 @@ namespace zenneRa
             this.grpBoxEmpty.TabIndex = 101;
             this.grpBoxEmpty.TabStop = false;
             // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(322, 422);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(75, 28);
+            this.btnOK.TabIndex = 102;
+            this.btnOK.Text = "Weiter";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnAbbrechen
+            // 
+            this.btnAbbrechen.Location = new System.Drawing.Point(403, 422);
+            this.btnAbbrechen.Name = "btnAbbrechen";
+            this.btnAbbrechen.Size = new System.Drawing.Size(75, 28);
+            this.btnAbbrechen.TabIndex = 103;
+            this.btnAbbrechen.Text = "Abbrechen";
+            this.btnAbbrechen.UseVisualStyleBackColor = true;
+            this.btnAbbrechen.Click += new System.EventHandler(this.btnAbbrechen_Click);
+            // 
+            // llblTeamviewer
+            // 
+            this.llblTeamviewer.AutoSize = true;
+            this.llblTeamviewer.Location = new System.Drawing.Point(12, 430);
+            this.llblTeamviewer.Name = "llblTeamviewer";
+            this.llblTeamviewer.Size = new System.Drawing.Size(160, 13);
+            this.llblTeamviewer.TabIndex = 104;
+            this.llblTeamviewer.TabStop = true;
+            this.llblTeamviewer.Text = "TeamViewer QuickSupport laden";
+            this.llblTeamviewer.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llblTeamviewer_LinkClicked);
+            // 
             // frmLogin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(488, 420);
+            this.ClientSize = new System.Drawing.Size(488, 460);
+            this.Controls.Add(this.llblTeamviewer);
+            this.Controls.Add(this.btnAbbrechen);
+            this.Controls.Add(this.btnOK);
             this.Controls.Add(this.grpBoxAnmeldeverfahren);
             this.Controls.Add(this.btnLadenOrdner);
             this.Controls.Add(this.grpBoxProxy);
@@ -378,6 +415,9 @@ namespace zenneRa
         private System.Windows.Forms.Label lblPasswortOrga;
         private System.Windows.Forms.TextBox txtPassowortOrga;
         private System.Windows.Forms.Button btnConnectOrga;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnAbbrechen;
+        private System.Windows.Forms.LinkLabel llblTeamviewer;
         private System.Windows.Forms.GroupBox grpBoxEmpty;
         public System.Windows.Forms.RadioButton rbtnOrganisation;
         public System.Windows.Forms.RadioButton rbtnAbsenderIDPasswort;

@@ -1,10 +1,8 @@
-using Nlb.A05.Service;
 using NLog;
 using System.Collections.Generic;
 using System.Drawing;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using Xceed.Zip;
 
 namespace zenneRa
 {
