@@ -14,8 +14,7 @@ namespace zenneRa
         private static List<clsFilecopy> lstFilecopies;
 
         /// <summary>
-        /// Static, so the last component seen survives between calls; a new call may start with the
-        /// previous call's value instead of DontKnow.
+        /// The component of the current component line; reset to DontKnow at each one.
         /// </summary>
         private static DestKomp destkompvalue = DestKomp.DontKnow;
 
@@ -98,6 +97,7 @@ namespace zenneRa
                         if (line.StartsWith("<"))
                         {
                             _tmpdestpath = line;
+                            destkompvalue = DestKomp.DontKnow;
 
 
                             switch (_tmpdestpath)

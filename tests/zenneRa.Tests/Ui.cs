@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -20,6 +22,7 @@ namespace zenneRa.Tests
         public static List<string> Run(DialogResult answer, Action action, params Action<Form>[] handlers)
         {
             var messages = new List<string>();
+            Exception failure = null;
             var pending = new Queue<Action<Form>>(handlers);
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 50 })
@@ -36,15 +39,68 @@ namespace zenneRa.Tests
                         }
                         else if (pending.Count > 0)
                         {
-                            pending.Dequeue()(form);
+                            // Outside the tick, so that the timer goes on answering the windows
+                            // that the handler opens.
+                            var handler = pending.Dequeue();
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                try
+                                {
+                                    handler(form);
+                                }
+                                catch (Exception ex)
+                                {
+                                    failure = failure ?? ex;
+                                    form.Close();
+                                }
+                            }));
                         }
                     }
                 };
                 timer.Start();
                 action();
             }
+            if (failure != null)
+            {
+                throw new Exception("Handler failed: " + failure.Message, failure);
+            }
             Assert.Empty(pending);
             return messages;
+        }
+
+        /// <summary>
+        /// A new empty folder below the temp folder.
+        /// </summary>
+        public static string NewFolder(params string[] below)
+        {
+            var path = Path.Combine(new[] { Path.GetTempPath(), "zenneRaTests", Guid.NewGuid().ToString("N") }.Concat(below).ToArray());
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        /// <summary>
+        /// Puts an xdg-open first on PATH that records what the program opens, and returns the
+        /// record's path.
+        /// </summary>
+        public static string RecordOpened()
+        {
+            var bin = NewFolder("bin");
+            var record = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + record + "'\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            File.WriteAllText(record, "");
+            return record;
+        }
+
+        /// <summary>
+        /// The main window as the program starts it, its program folder pointed at a new folder.
+        /// </summary>
+        public static frmindex MainWindow(string startupPath = null)
+        {
+            var main = new frmindex { ApplicationStartupPath = startupPath ?? NewFolder() };
+            main.Show();
+            return main;
         }
 
         public static T Find<T>(this Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
