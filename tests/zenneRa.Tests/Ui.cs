@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -76,21 +75,6 @@ namespace zenneRa.Tests
             var path = Path.Combine(new[] { Path.GetTempPath(), "zenneRaTests", Guid.NewGuid().ToString("N") }.Concat(below).ToArray());
             Directory.CreateDirectory(path);
             return path;
-        }
-
-        /// <summary>
-        /// Puts an xdg-open first on PATH that records what the program opens, and returns the
-        /// record's path.
-        /// </summary>
-        public static string RecordOpened()
-        {
-            var bin = NewFolder("bin");
-            var record = Path.Combine(bin, "opened.txt");
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + record + "'\n");
-            Process.Start("chmod", "+x \"" + Path.Combine(bin, "xdg-open") + "\"").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
-            File.WriteAllText(record, "");
-            return record;
         }
 
         /// <summary>
