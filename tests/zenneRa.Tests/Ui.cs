@@ -28,6 +28,8 @@ namespace zenneRa.Tests
             {
                 timer.Tick += (s, e) =>
                 {
+                    // A hidden dialog counts as new when it is shown again.
+                    seen.RemoveWhere(f => !f.Visible);
                     foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
                     {
                         seen.Add(form);
