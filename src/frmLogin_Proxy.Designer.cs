@@ -203,6 +203,7 @@ namespace zenneRa
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Proxy-Einstellungen";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLogin_Proxy_FormClosing);
             this.grpBoxProxy.ResumeLayout(false);
             this.grpBoxProxy.PerformLayout();
             this.ResumeLayout(false);

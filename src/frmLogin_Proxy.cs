@@ -23,9 +23,37 @@ namespace zenneRa
         public string ProxyUser => txtProxyBenutzer.Text;
         public string ProxyPassword => txtProxyPasswort.Text;
 
+        /// <summary>
+        /// The values last confirmed with OK (at first those of the designer).
+        /// </summary>
+        private (bool, string, string, bool, string, string) bestaetigt;
+
+        private (bool, string, string, bool, string, string) Werte
+        {
+            get => (chkProxy.Checked, txtProxyServer.Text, txtProxyPort.Text, chkProxyAnmeldung.Checked, txtProxyBenutzer.Text, txtProxyPasswort.Text);
+            set => (chkProxy.Checked, txtProxyServer.Text, txtProxyPort.Text, chkProxyAnmeldung.Checked, txtProxyBenutzer.Text, txtProxyPasswort.Text) = value;
+        }
+
         public frmLogin_Proxy()
         {
             InitializeComponent();
+            bestaetigt = Werte;
+        }
+
+        /// <summary>
+        /// OK keeps what was entered; Abbrechen (or closing) puts back the values the dialog was
+        /// opened with.
+        /// </summary>
+        private void frmLogin_Proxy_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK)
+            {
+                bestaetigt = Werte;
+            }
+            else
+            {
+                Werte = bestaetigt;
+            }
         }
 
         private void chkProxy_CheckedChanged(object sender, EventArgs e)

@@ -88,9 +88,18 @@ namespace zenneRa.Tests
         }
 
         [Fact]
-        public void UnreachableProxyEndsInAMessageAndTheProxyDialogKeepsItsValues()
+        public void ProxyConfirmedWithOkIsUsedAndACancelledOneIsNot()
         {
             var saved = frmLogin.longurl;
+            void TypeUnreachableProxy(Form proxy, string button)
+            {
+                Assert.False(proxy.Find<CheckBox>("chkProxy").Checked);
+                proxy.Find<CheckBox>("chkProxy").Checked = true;
+                proxy.Find<TextBox>("txtProxyServer").Text = "127.0.0.1";
+                proxy.Find<TextBox>("txtProxyPort").Text = "1";
+                proxy.Press(button);
+            }
+
             using (var main = Ui.MainWindow())
             {
                 var kept = false;
@@ -99,23 +108,21 @@ namespace zenneRa.Tests
                     login.Press("btnProxy");
                     LogOnWithSenderId(login);
                     login.Press("btnProxy");
+                    LogOnWithSenderId(login);
+                    login.Press("btnProxy");
                     login.Close();
-                }, proxy =>
-                {
-                    proxy.Find<CheckBox>("chkProxy").Checked = true;
-                    proxy.Find<TextBox>("txtProxyServer").Text = "127.0.0.1";
-                    proxy.Find<TextBox>("txtProxyPort").Text = "1";
-                    proxy.Press("btnOK");
-                }, proxy =>
+                }, proxy => TypeUnreachableProxy(proxy, "btnAbbrechen"), proxy => TypeUnreachableProxy(proxy, "btnOK"), proxy =>
                 {
                     kept = proxy.Find<CheckBox>("chkProxy").Checked && proxy.Find<TextBox>("txtProxyServer").Text == "127.0.0.1" && proxy.Find<TextBox>("txtProxyPort").Text == "1";
                     proxy.Press("btnAbbrechen");
                 });
                 frmLogin.longurl = saved;
                 Assert.True(kept);
-                var message = Assert.Single(messages);
-                Assert.DoesNotContain("Die Anmeldedaten", message);
-                Assert.DoesNotContain("Es konnte keine Verbindung", message);
+                Assert.Equal(2, messages.Count);
+                // Without the cancelled proxy the request reaches the licence server itself.
+                Assert.StartsWith("Die Anmeldedaten sind nicht korrekt.", messages[0]);
+                // Through the confirmed proxy: Mono's text for the refused connection and a space.
+                Assert.Equal("Error: ConnectFailure (Connection refused) ", messages[1]);
             }
         }
 
