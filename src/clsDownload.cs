@@ -68,16 +68,18 @@ namespace zenneRa
         }
 
         /// <summary>
-        /// Fetches one file, creating the local folder. Failures are thrown to the caller.
+        /// Fetches one file, creating the local folder. The server file is opened first, so a
+        /// missing one leaves nothing locally. Failures are thrown to the caller.
         /// </summary>
         public static void GetSingleFile(Version version, string serverRelativePath, string localPath)
         {
             using (var client = Connect())
+            using (var remote = client.OpenRead(ServerPath(version, serverRelativePath)))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(localPath));
                 using (var local = File.Create(localPath))
                 {
-                    client.DownloadFile(ServerPath(version, serverRelativePath), local);
+                    remote.CopyTo(local);
                 }
             }
         }

@@ -106,12 +106,14 @@ namespace zenneRa.Tests
         }
 
         [Fact]
-        public void DownloadDokuFetchesTheDocumentationFiles()
+        public void DownloadDokuFetchesTheDocumentationFilesUpToAMissingOne()
         {
-            foreach (var doku in clsDokuInstall.clsDokus())
+            var dokus = clsDokuInstall.clsDokus();
+            foreach (var doku in dokus)
             {
                 ServerFile("1.0/" + doku.PathAndFile, doku.PathAndFile);
             }
+            File.Delete(Path.Combine(Properties.Settings.Default.DownloadBaseFolder, "1.0", dokus[1].PathAndFile));
             using (var main = Ui.MainWindow())
             {
                 frmLogin.frm1 = main;
@@ -119,7 +121,10 @@ namespace zenneRa.Tests
                 {
                     login.DownloadDoku();
                 }
-                Assert.All(clsDokuInstall.clsDokus(), doku => Assert.Equal(doku.PathAndFile, File.ReadAllText(Path.Combine(main.ApplicationStartupPath, doku.PathAndFile))));
+                Assert.Equal(dokus[0].PathAndFile, File.ReadAllText(Path.Combine(main.ApplicationStartupPath, dokus[0].PathAndFile)));
+                // The missing file leaves no empty file behind, and the download stops there.
+                Assert.False(File.Exists(Path.Combine(main.ApplicationStartupPath, dokus[1].PathAndFile)));
+                Assert.False(File.Exists(Path.Combine(main.ApplicationStartupPath, dokus[2].PathAndFile)));
             }
         }
     }
