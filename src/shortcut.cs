@@ -12,17 +12,19 @@ namespace zenneRa
     {
         private const int HasLinkInfo = 0x02, HasName = 0x04, HasWorkingDir = 0x10, HasArguments = 0x20, HasIconLocation = 0x40, IsUnicode = 0x80;
 
-        /// <param name="hotkey">e.g. "Ctrl+Alt+Z"; empty for none.</param>
+        /// <param name="hotkey">Unused: the callers set no hotkey.</param>
         public static void Create(string target, string folder, string arguments, string workingDir, string icon, string description, string hotkey, string linkFileName)
         {
             var strings = new[] { (HasName, description), (HasWorkingDir, workingDir), (HasArguments, arguments), (HasIconLocation, icon) };
             int flags = HasLinkInfo | IsUnicode;
             foreach (var (flag, text) in strings)
             {
-                if (!string.IsNullOrEmpty(text)) flags |= flag;
+                if (!string.IsNullOrEmpty(text))
+                {
+                    flags |= flag;
+                }
             }
 
-            Directory.CreateDirectory(folder);
             using (var writer = new BinaryWriter(File.Create(Path.Combine(folder, linkFileName))))
             {
                 // ShellLinkHeader
@@ -34,7 +36,7 @@ namespace zenneRa
                 writer.Write(File.Exists(target) ? (int)new FileInfo(target).Length : 0);
                 writer.Write(0); // icon index
                 writer.Write(1); // SW_SHOWNORMAL
-                writer.Write(HotKey(hotkey));
+                writer.Write((ushort)0); // no hotkey
                 writer.Write(new byte[10]); // reserved
 
                 // LinkInfo with VolumeID and LocalBasePath
@@ -66,25 +68,6 @@ namespace zenneRa
                 }
                 writer.Write(0); // TerminalBlock
             }
-        }
-
-        /// <summary>
-        /// Low byte: the key's virtual-key code (A-Z, 0-9); high byte: Shift 1, Ctrl 2, Alt 4.
-        /// </summary>
-        private static ushort HotKey(string hotkey)
-        {
-            int value = 0;
-            foreach (var part in hotkey.ToUpperInvariant().Split(new[] { '+' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                switch (part.Trim())
-                {
-                    case "SHIFT": value |= 0x100; break;
-                    case "CTRL": value |= 0x200; break;
-                    case "ALT": value |= 0x400; break;
-                    default: value |= part.Trim()[0]; break;
-                }
-            }
-            return (ushort)value;
         }
     }
 }

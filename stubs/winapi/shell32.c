@@ -1,6 +1,6 @@
 /* Stand-in for the Windows shell32.dll calls that clsShell32 makes (SHGetSpecialFolderPath,
  * SHGetKnownFolderPath), built into libshell32.so on non-Windows machines. The folders lie below
- * the user's home ($HOME). */
+ * the user's home ($HOME); as on Windows, they exist: each answer creates its folder. */
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
@@ -35,7 +35,10 @@ int SHGetSpecialFolderPath(void *hwnd, char *lpszPath, int nFolder, int fCreate)
     char path[4096];
     snprintf(path, sizeof path, "%s/%s", home(), sub);
     if (strlen(path) >= 260) return 0;
-    if (fCreate) make_dirs(path);
+    char programs[4096];
+    snprintf(programs, sizeof programs, "%s/Start Menu/Programs", home());
+    make_dirs(programs); /* the start menu with its Programs folder, as on Windows */
+    make_dirs(path);
     strcpy(lpszPath, path);
     return 1;
 }
@@ -49,6 +52,7 @@ int SHGetKnownFolderPath(const unsigned char *rfid, unsigned int flags, void *to
     if (memcmp(rfid, downloads, 16) != 0) return (int)0x80070002; /* HRESULT: not found */
     char path[4096];
     snprintf(path, sizeof path, "%s/Downloads", home());
+    make_dirs(path);
     size_t n = strlen(path);
     uint16_t *w = malloc((n + 1) * sizeof *w);
     if (!w) return (int)0x8007000E;
