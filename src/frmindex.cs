@@ -53,12 +53,12 @@ namespace zenneRa
 
         /// <summary>
         /// Takes the mode that a command-line switch names (e.g. /AutoUpdate, case-insensitive),
-        /// else Standard. args defaults to this process's command line.
+        /// else Standard.
         /// </summary>
-        public void setinstallmode(string[] args = null)
+        public void setinstallmode()
         {
             InstallmodeValue = Installmode.Standard;
-            foreach (var arg in (args ?? Environment.GetCommandLineArgs().Skip(1).ToArray()))
+            foreach (var arg in Environment.GetCommandLineArgs().Skip(1))
             {
                 var name = Enum.GetNames(typeof(Installmode)).FirstOrDefault(n => string.Equals(n, arg.TrimStart('/', '-'), StringComparison.OrdinalIgnoreCase));
                 if (name != null)
