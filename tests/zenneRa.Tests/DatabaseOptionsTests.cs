@@ -1,5 +1,6 @@
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -16,14 +17,57 @@ namespace zenneRa.Tests
         private const string Router13 = "SOFTWARE\\Pervasive Software\\MicroKernel Router\\Version 13\\Settings";
         private const string Actian = "SOFTWARE\\Actian\\Zen\\MicroKernel Router";
         private const string Setup = "SOFTWARE\\PelleNix\\Setup";
+        private const string DatabaseManager = "SOFTWARE\\Pervasive Software\\Database Manager";
 
-        public DatabaseOptionsTests() => Dispose();
+        /// <summary>
+        /// Of the keys that the tests and the buttons write to: the first missing key on each
+        /// one's path, and the values of each one that exists, so that Dispose leaves the registry
+        /// as the test found it.
+        /// </summary>
+        private readonly List<string> created = new List<string>();
+        private readonly Dictionary<string, Dictionary<string, (object, RegistryValueKind)>> found = new Dictionary<string, Dictionary<string, (object, RegistryValueKind)>>();
+
+        public DatabaseOptionsTests()
+        {
+            foreach (var key in new[] { Router13, Actian, Setup, DatabaseManager })
+            {
+                using (var open = Registry.LocalMachine.OpenSubKey(key))
+                {
+                    if (open != null)
+                    {
+                        found[key] = open.GetValueNames().ToDictionary(n => n, n => (open.GetValue(n), open.GetValueKind(n)));
+                        continue;
+                    }
+                }
+                var parts = key.Split('\\');
+                created.Add(Enumerable.Range(1, parts.Length).Select(n => string.Join("\\", parts.Take(n))).First(path => !Exists(path)));
+            }
+        }
 
         public void Dispose()
         {
-            foreach (var key in new[] { "SOFTWARE\\Pervasive Software", "SOFTWARE\\Actian", "SOFTWARE\\PelleNix" })
+            foreach (var key in found)
             {
-                Registry.LocalMachine.DeleteSubKeyTree(key, false);
+                using (var open = Registry.LocalMachine.OpenSubKey(key.Key, true))
+                {
+                    foreach (var name in open.GetValueNames().Except(key.Value.Keys))
+                    {
+                        open.DeleteValue(name);
+                    }
+                    foreach (var value in key.Value)
+                    {
+                        open.SetValue(value.Key, value.Value.Item1, value.Value.Item2);
+                    }
+                }
+            }
+            created.ForEach(key => Registry.LocalMachine.DeleteSubKeyTree(key, false));
+        }
+
+        private static bool Exists(string key)
+        {
+            using (var open = Registry.LocalMachine.OpenSubKey(key))
+            {
+                return open != null;
             }
         }
 
@@ -45,7 +89,7 @@ namespace zenneRa.Tests
             }
         }
 
-        private static System.Collections.Generic.List<string> Options(frmindex main, params string[] buttons) => Ui.Run(() => main.Press("btnDatenbankOptionen"), options =>
+        private static List<string> Options(frmindex main, params string[] buttons) => Ui.Run(() => main.Press("btnDatenbankOptionen"), options =>
         {
             foreach (var button in buttons)
             {
@@ -120,7 +164,7 @@ namespace zenneRa.Tests
             var installDir = Ui.NewFolder("PSQL");
             var engine = Path.Combine(installDir, @"bin\W3dbsmgr.exe");
             File.WriteAllText(engine, "");
-            SetValue("SOFTWARE\\Pervasive Software\\Database Manager", "InstallDir", installDir);
+            SetValue(DatabaseManager, "InstallDir", installDir);
             var link = Path.Combine(clsShell32.GetCommonStartPath(), "Pervasive.SQL Workstation Engine.lnk");
             using (var main = Ui.MainWindow())
             {

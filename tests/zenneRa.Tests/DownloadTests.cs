@@ -41,6 +41,7 @@ namespace zenneRa.Tests
             ServerFile("Scannertreiber/Fujitsu FI7030/fi7030-treiber.exe", "treiber");
             ServerFile("Scannertreiber/Fujitsu FI7030/Alt/alt-treiber.exe");
             var downloads = clsShell32.GetUserDownloadFolder();
+            File.Delete(Path.Combine(downloads, "fi7030-treiber.exe"));
             using (var main = Ui.MainWindow())
             {
                 var message = ScannerDownload(main, "rdbtnFI7030");
