@@ -14,7 +14,8 @@ namespace zenneRa
         private static List<clsFilecopy> lstFilecopies;
 
         /// <summary>
-        /// The component of the current component line; reset to DontKnow at each one.
+        /// The component of the current component line; reset to DontKnow at each call and at each
+        /// component line.
         /// </summary>
         private static DestKomp destkompvalue = DestKomp.DontKnow;
 
@@ -41,6 +42,7 @@ namespace zenneRa
             bool isupdate = false;
 
             lstFilecopies = new List<clsFilecopy>();
+            destkompvalue = DestKomp.DontKnow;
 
 
             string[] arrprogkomps = new string[] { "", "AUTOUPD", "BWK", "DE", "ELSTER", "FAKT", "GEFA", "LANG", "NETSETUP", "RES" };
@@ -236,9 +238,8 @@ namespace zenneRa
                                     {
                                         // Reads two characters at a fixed position of the script
                                         // path, so it only works with paths of the expected
-                                        // layout. A short path throws, and the empty catch then
-                                        // leaves the source path unchanged.
-                                        if (new System.Collections.Generic.List<string>() { "10", "31", "33", "35", "37", "38", "40" }.Contains(udePathAndFile.Substring(32, 2)))
+                                        // layout. A shorter path counts as not listed.
+                                        if (udePathAndFile.Length >= 34 && new System.Collections.Generic.List<string>() { "10", "31", "33", "35", "37", "38", "40" }.Contains(udePathAndFile.Substring(32, 2)))
                                         {
                                             _tmpsourcepath = path2ude;
                                         }
@@ -283,9 +284,8 @@ namespace zenneRa
 
                             if (destkompvalue == DestKomp.NLBWDaten)
                             {
-                                // Compared without upper-casing, so only an exact upper-case
-                                // folder name is recognised as an organisation folder.
-                                if (arrdatkomps_dontdelorg.Contains(_tmpdestpath))
+                                // Compared upper-cased, like the component match above.
+                                if (arrdatkomps_dontdelorg.Contains(_tmpdestpath.ToUpper()))
                                 {
                                     //hier wurde eine Spezifikation getroffen. Diese Dateien sind "Organisationsdateien", die in jeder Organisation anders aussehen können. 
                                     //für diese Dateien wird normalerweise overwrite abgefragt. Aber: Wenn eine Datei nur im Programmverzeichnis liegt,

@@ -36,6 +36,9 @@ namespace zenneRa.Tests
                 (Path.Combine(ude, "WINPLAU", "WINPLAU.EXE"), Path.Combine("WINPLAU", "WINPLAU.EXE"), DestKomp.NLBWRoot, true),
                 (Path.Combine(ude, "NETSETUP", "isdnping.bat"), Path.Combine("NETSETUP", "isdnping.bat"), DestKomp.NLBWProgramm, false),
             }, rows);
+
+            // The next script starts without this one's component.
+            Assert.Empty(clsRead_Ude.readude(WriteUde("[Werte]", "Caption1=Update", "+x.dat"), new List<clsnlbDriveList>(), new List<clsnlbDriveList>(), new Version(2, 0)));
         }
 
         [Fact]
