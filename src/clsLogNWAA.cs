@@ -16,10 +16,10 @@ namespace zenneRa
 
             DirectoryInfo wd = new DirectoryInfo(Directory.GetCurrentDirectory());
 
-            // Moves the working directory up one level when running from a folder named PROGRAMM,
-            // and this change stays in effect after the method returns. Parent is null for a drive
-            // root.
-            if (wd.Parent.Name.ToUpper() == "PROGRAMM")
+            // Moves the working directory up one level, into the folder named PROGRAMM, when running
+            // from a folder directly below it, and this change stays in effect after the method
+            // returns. A drive root has no Parent and stays.
+            if (wd.Parent != null && wd.Parent.Name.ToUpper() == "PROGRAMM")
             {
                 Directory.SetCurrentDirectory(wd.Parent.FullName);
             }

@@ -84,9 +84,15 @@ namespace zenneRa.Tests
         {
             var cwd = Directory.GetCurrentDirectory();
             var programm = Ui.NewFolder("PROGRAMM");
-            Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(programm, "NETSETUP")).FullName);
+            var rootProtocol = Path.Combine(Path.GetPathRoot(programm), Caller.ProtocolFile);
+            var rootProtocolExisted = File.Exists(rootProtocol);
             try
             {
+                // A drive root has no parent folder to test.
+                Directory.SetCurrentDirectory(Path.GetPathRoot(programm));
+                clsLogNWAA.LogNWAA("Installation", StateType.Info, Installmode.EasyUpdate, new Version(2, 1));
+
+                Directory.SetCurrentDirectory(Directory.CreateDirectory(Path.Combine(programm, "NETSETUP")).FullName);
                 clsLogNWAA.LogNWAA("EasyUpdate gestartet", StateType.Info, Installmode.EasyUpdate, new Version(2, 1));
                 Assert.Equal(programm, Directory.GetCurrentDirectory());
                 clsLogNWAA.LogNWAA("AutoUpdate gestartet", StateType.Success, Installmode.AutoUpdate, new Version(2, 1));
@@ -98,6 +104,10 @@ namespace zenneRa.Tests
             finally
             {
                 Directory.SetCurrentDirectory(cwd);
+                if (!rootProtocolExisted)
+                {
+                    File.Delete(rootProtocol);
+                }
             }
         }
 
