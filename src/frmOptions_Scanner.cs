@@ -62,13 +62,12 @@ namespace zenneRa
             try { 
             downloadfolderpath = clsShell32.GetUserDownloadFolder();
             }
-            catch
+            catch (Exception ex)
             {
-
-
+                MessageBox.Show(ex.Message);
             }
 
-            // An unresolved Downloads folder ends the click without a message.
+            // An unresolved Downloads folder ends the click.
             if (downloadfolderpath == string.Empty) { return; }
 
             var Erfolgsliste = new List<bool>();
@@ -118,16 +117,16 @@ namespace zenneRa
                     break;
                 case "rdbtnIX500":
                     netzwerkpfad = netzwerkpfad + "Scannertreiber/Fujitsu IX500";
-                    // Makes the list non-empty so the driver download below runs.
-                    Erfolgsliste.Add(true);
+                    // Makes the list non-empty so the driver download below runs; only that
+                    // download's result can show the success message.
+                    Erfolgsliste.Add(false);
                     break;
             }
 
-            lblFile.Visible = true;
-            lblFiles.Visible = true;
             if (Erfolgsliste.Count>0)
             {
-              
+                lblFile.Visible = true;
+                lblFiles.Visible = true;
                 Erfolgsliste.Add(clsDownload.GetSingleFilesFromFolderAndDownload2Dest(new Version(),netzwerkpfad, downloadfolderpath, this, progBarDownloadFiles, lblFiles, progBarDownloadFile, lblFile, false));
                 lblFile.Text = string.Empty;
                 lblFiles.Text = string.Empty;

@@ -76,6 +76,7 @@ namespace zenneRa.Tests
                 using (var main = Ui.MainWindow())
                 {
                     Assert.Equal("Die Dateien wurden NICHT heruntergeladen.", ScannerDownload(main, "rdbtnFI7030"));
+                    Assert.Equal("Die Dateien wurden NICHT heruntergeladen.", ScannerDownload(main, "rdbtnIX500"));
                 }
             }
             finally
