@@ -48,6 +48,7 @@ namespace zenneRa
                     rBackground.Inflate(new Size(-2, -2));
                     SolidBrush bkgClean = new SolidBrush(Color.FromArgb(251, 251, 251));
                     g.FillRectangle(bkgClean, rBackground);
+                    bkgClean.Dispose();
                     //Current status
                     Rectangle rStatus = new Rectangle(Point.Empty, this.Size);
                     rStatus.Inflate(new Size(-1, -1));
@@ -67,6 +68,7 @@ namespace zenneRa
                     cBlend.Colors = new[] { this.BackColor, this.ForeColor, this.BackColor };
                     bLoading.InterpolationColors = cBlend;
                     g.FillRectangle(bLoading, rStatus);
+                    bLoading.Dispose();
                     //Animate the background
                     LinearGradientBrush signalLoading = new LinearGradientBrush(rStatus, this.ForeColor, this.BackColor, LinearGradientMode.Horizontal);
 
@@ -76,10 +78,12 @@ namespace zenneRa
                     signalLoading.InterpolationColors = blend;
                     signalLoading.GammaCorrection = true;
                     g.FillRectangle(signalLoading, rStatus);
+                    signalLoading.Dispose();
                     //Gloss effect
                     Pen penGloss = new Pen(Color.FromArgb(80, Color.White));
                     g.DrawLine(penGloss, 1, 1, 1, rStatus.Height);
                     g.DrawLine(penGloss, rStatus.Width, 1, rStatus.Width, rStatus.Height);
+                    penGloss.Dispose();
                     // The gloss covers the top 45% of the fill, e.g. height 20 gives 9.
                     Rectangle rGloss = new Rectangle(1, 1, rStatus.Width, Convert.ToInt32(Math.Truncate(rStatus.Height * 0.45)));
                     LinearGradientBrush signalGloss = new LinearGradientBrush(rGloss, Color.White, Color.White, LinearGradientMode.Vertical);
@@ -89,6 +93,7 @@ namespace zenneRa
                     signalGloss.InterpolationColors = blend;
                     signalGloss.GammaCorrection = true;
                     g.FillRectangle(signalGloss, rGloss);
+                    signalGloss.Dispose();
                     e.Graphics.DrawImage(imgBuffer, Point.Empty);
                 }
             }

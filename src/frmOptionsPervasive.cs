@@ -232,7 +232,7 @@ namespace zenneRa
                                                         if (mykeyVersion2 != null)
                                                         {
 
-                                                            var valueupd = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(PathVersion2).GetValue("File Version");
+                                                            var valueupd = mykeyVersion2.GetValue("File Version");
                                                             // An absent value stays absent; only existing values
                                                             // are changed.
                                                             if (valueupd != null)
@@ -242,7 +242,10 @@ namespace zenneRa
                                                                 // replaced by the string "0600".
                                                                 if (valueupd.ToString() != "0600")
                                                                 {
-                                                                    RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(PathVersion2, true).SetValue("File Version", "0600");
+                                                                    using (RegistryKey mykeyWrite = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(PathVersion2, true))
+                                                                    {
+                                                                        mykeyWrite.SetValue("File Version", "0600");
+                                                                    }
                                                                     Logger.Info("CreateFileversion = 6 changed in '" + PathVersion2 + "'");
                                                                 }
                                                                 else
@@ -270,14 +273,17 @@ namespace zenneRa
                     {
                         if (mykeyVersion2 != null)
                         {
-                            var valueupd = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path).GetValue("Requester");
+                            var valueupd = mykeyVersion2.GetValue("Requester");
                             if (valueupd != null)
                             {
                                 // Case-sensitive compare: a stored "Yes" differs from "yes" and
                                 // gets overwritten.
                                 if (valueupd.ToString() != yesno)
                                 {
-                                    RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true).SetValue("Requester", yesno);
+                                    using (RegistryKey mykeyWrite = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true))
+                                    {
+                                        mykeyWrite.SetValue("Requester", yesno);
+                                    }
                                     Logger.Info("Requester = " + yesno + " was changed into '" + yesno + "' in " + Path);
                                 }
                                 else
@@ -351,13 +357,20 @@ namespace zenneRa
                         // always ends up equal to NullEins.
                         if (mykey == null)
                         {
-                            RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).CreateSubKey(Path);
+                            RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).CreateSubKey(Path).Dispose();
                         }
 
-                        var valueupd = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path).GetValue("IgnoreFileVersion");
+                        object valueupd;
+                        using (RegistryKey mykeyRead = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path))
+                        {
+                            valueupd = mykeyRead.GetValue("IgnoreFileVersion");
+                        }
                         if (valueupd == null)
                         {
-                            RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true).SetValue("IgnoreFileVersion", NullEins);
+                            using (RegistryKey mykeyWrite = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true))
+                            {
+                                mykeyWrite.SetValue("IgnoreFileVersion", NullEins);
+                            }
                             Logger.Info("IgnoreFileVersion = " + NullEins.ToString() + " wurde gesetzt in '" + Path + "'");
                         }
                         else if (valueupd.ToString() == NullEins.ToString())
@@ -366,7 +379,10 @@ namespace zenneRa
                         }
                         else
                         {
-                            RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true).SetValue("IgnoreFileVersion", NullEins);
+                            using (RegistryKey mykeyWrite = RegistryExtensions.OpenBaseKey(RegistryHive.LocalMachine, hive).OpenSubKey(Path, true))
+                            {
+                                mykeyWrite.SetValue("IgnoreFileVersion", NullEins);
+                            }
                             Logger.Info("IgnoreFileVersion = " + NullEins.ToString() + " wurde geändert in '" + Path + "'");
                         }
                     }

@@ -118,19 +118,21 @@ namespace zenneRa.Utils
                     path = path.Substring(0, path.Length - 1);
                 }
 
-                System.Management.ManagementObject mo = new System.Management.ManagementObject();
-                // Only a bare drive such as "Z:" names a Win32_LogicalDisk. Other input fails and
-                // returns through the catch.
-                mo.Path = new System.Management.ManagementPath(string.Format("Win32_LogicalDisk='{0}'", path));
+                using (System.Management.ManagementObject mo = new System.Management.ManagementObject())
+                {
+                    // Only a bare drive such as "Z:" names a Win32_LogicalDisk. Other input fails and
+                    // returns through the catch.
+                    mo.Path = new System.Management.ManagementPath(string.Format("Win32_LogicalDisk='{0}'", path));
 
-                // DriveType 4 = Network Drive
-                if (Convert.ToUInt32(mo["DriveType"]) == 4)
-                {
-                    return Convert.ToString(mo["ProviderName"]);
-                }
-                else
-                {
-                    return path;
+                    // DriveType 4 = Network Drive
+                    if (Convert.ToUInt32(mo["DriveType"]) == 4)
+                    {
+                        return Convert.ToString(mo["ProviderName"]);
+                    }
+                    else
+                    {
+                        return path;
+                    }
                 }
             }
             catch
