@@ -385,6 +385,7 @@ namespace zenneRa
                                 catch (Exception ex2)
                                 {
                                     Logger.Warn("Problem beim Verbinden mit dem Download-Server: " + ex2.Message);
+                                    MessageBox.Show("Problem beim Verbinden mit dem Download-Server: " + ex2.Message);
                                     return;
                                 }
 
