@@ -177,8 +177,6 @@ namespace zenneRa
         //     A string containing the client IP Address.
         public static string GetClientIPAdress(out string szAdressFamily)
         {
-            // Zero equals WTS_CURRENT_SERVER_HANDLE, so this queries the local server.
-            IntPtr ptrAdress = IntPtr.Zero;
             IntPtr buffer = IntPtr.Zero;
             int bytesReturned = 0;
             string tempAdress = string.Empty;
@@ -186,7 +184,7 @@ namespace zenneRa
             // This default struct remains when the query fails. Its family is then 0 and baAddress
             // is null.
             WTSMethods.WTS_CLIENT_ADDRESS adress = new WTSMethods.WTS_CLIENT_ADDRESS();
-            if (WTSMethods.WTSQuerySessionInformation(ptrAdress,
+            if (WTSMethods.WTSQuerySessionInformation(WTSMethods.WTS_CURRENT_SERVER_HANDLE,
                                              WTSMethods.WTS_CURRENT_SESSION,
                                               WTSMethods.WTS_INFO_CLASS.WTSClientAddress,
                                              out buffer,

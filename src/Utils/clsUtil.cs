@@ -124,8 +124,7 @@ namespace zenneRa.Utils
                     // returns through the catch.
                     mo.Path = new System.Management.ManagementPath(string.Format("Win32_LogicalDisk='{0}'", path));
 
-                    // DriveType 4 = Network Drive
-                    if (Convert.ToUInt32(mo["DriveType"]) == 4)
+                    if (Convert.ToUInt32(mo["DriveType"]) == (uint)DriveType.Network)
                     {
                         return Convert.ToString(mo["ProviderName"]);
                     }
