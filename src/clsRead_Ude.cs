@@ -60,7 +60,6 @@ namespace zenneRa
             string _tmpdestpath = string.Empty;
             string _tmpsourcepath = string.Empty;
             int i = 0;
-            int k = 0;
 
 
 
@@ -76,7 +75,6 @@ namespace zenneRa
                 if (iniReadWrite.IniReadValue("Werte", "Caption1").ToUpper().Contains("SERVICEPACK")) isupdate = true;
 
                 string _tmpfilepath = string.Empty; // Lastpath für Files
-                string tmp = string.Empty;
 
 
                 using (StreamReader sr = new StreamReader(udePathAndFile, Encoding.Default))
@@ -225,8 +223,6 @@ namespace zenneRa
                                 //Das NETSETUP-Verzeichnis muss aus der Pfadangabe auf jeden Fall entfernt werden, z.B. "NETSETUP\isdnping.bat". 
                                 _tmpfilepath = String.Join(@"\", teststring2, 1, teststring2.Length - 1);
                             }
-
-                            k = k + 1;
 
                             if (_tmpdestpath.ToUpper().Contains("NETSETUP"))
                             {

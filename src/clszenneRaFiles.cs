@@ -21,23 +21,22 @@ namespace zenneRa
         /// </summary>
         public static List<clszenneRaFiles> getzenneRaFiles()
         {
-            Renci.SshNet.Sftp.SftpFileAttributes tmp = null;
             return new System.Collections.Generic.List<clszenneRaFiles>() {
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A03.Framework.4a.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A03.ManagedWrapper.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A05.Service.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebApplication.Entities.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebService.Client.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebService.Client.dll.config", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe.config", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe.manifest", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/NLog.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/PervasiveEntities.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Renci.SshNet.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.Compression.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.FileSystem.dll", tmp),
-                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.Zip.dll", tmp)
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A03.Framework.4a.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A03.ManagedWrapper.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A05.Service.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebApplication.Entities.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebService.Client.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Zendania.A58.WebService.Client.dll.config", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe.config", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/zenneRa.exe.manifest", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/NLog.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/PervasiveEntities.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Renci.SshNet.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.Compression.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.FileSystem.dll", null),
+                new clszenneRaFiles(@"/home/nlbinstall/zenneRa/Xceed.Zip.dll", null)
                 };
 
         }

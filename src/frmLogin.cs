@@ -124,7 +124,6 @@ namespace zenneRa
             txtHinweis.Select(0, 0);
             Console.WriteLine(_frm1.InstallmodeValue);
 
-            new frmLogin_Proxy();
             frmLogin_Proxy.frm1 = _frm1;
         }
 
@@ -487,11 +486,7 @@ namespace zenneRa
         {
             try
             {
-                List<clsDokuInstall> FilesToDownload = new List<clsDokuInstall>();
-
                 List<clsDokuInstall> list = clsDokuInstall.clsDokus();
-
-                List<clsDokuInstall> DistinktFiles = new List<clsDokuInstall>();
 
                 // The try encloses the whole loop, so the first failing file stops all remaining
                 // downloads.

@@ -158,7 +158,7 @@ namespace zenneRa
             // the options dialog closes.
             if (!_frm1.IsRunAsAdmin())
             {
-                Logger.Warn("Für eine erfolgreiche Installation muss zenneRa als Admin ausgeführt werden!"); ;
+                Logger.Warn("Für eine erfolgreiche Installation muss zenneRa als Admin ausgeführt werden!");
                 Logger.Info("*** End Setting Microkernel Router/Requester=" + yesno + " ***");
                 this.Close();
                 return;
@@ -184,7 +184,6 @@ namespace zenneRa
                     "SOFTWARE\\Actian\\Zen\\MicroKernel Router"
                 };
 
-                _ = _frm1.pVSWInfo;
                 // The registry view follows OSInfo.Is64Bit(), not the bitness of this process.
                 var hive = RegistryExtensions.RegistryHiveType.X86;
                 if (OSInfo.Is64Bit())
@@ -323,7 +322,7 @@ namespace zenneRa
 
             if (!_frm1.IsRunAsAdmin())
             {
-                Logger.Warn("Für eine erfolgreiche Installation muss zenneRa als Admin ausgeführt werden!"); ;
+                Logger.Warn("Für eine erfolgreiche Installation muss zenneRa als Admin ausgeführt werden!");
                 Logger.Info("*** End Setting IgnoreFileVersion=" + NullEins.ToString() + " ***");
                 this.Close();
                 return;
@@ -336,7 +335,6 @@ namespace zenneRa
                     "SOFTWARE\\PelleNix\\Setup"
                 };
 
-                _ = _frm1.pVSWInfo;
                 var hive = RegistryExtensions.RegistryHiveType.X86;
                 if (OSInfo.Is64Bit())
                 {

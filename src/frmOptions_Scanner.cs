@@ -116,7 +116,7 @@ namespace zenneRa
 
                     break;
                 case "rdbtnIX500":
-                    netzwerkpfad = netzwerkpfad + "Scannertreiber/Fujitsu IX500";
+                    netzwerkpfad = "Scannertreiber/Fujitsu IX500";
                     // Makes the list non-empty so the driver download below runs; only that
                     // download's result can show the success message.
                     Erfolgsliste.Add(false);
