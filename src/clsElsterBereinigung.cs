@@ -61,20 +61,20 @@ namespace zenneRa
 
                     foreach (string FO in allFO)
                     {
-                        string help = string.Empty;
+                        string upperFO = string.Empty;
                         // A failed delete is logged and skipped so the remaining files are still
                         // processed.
                         try
                         {
-                            help = FO.ToUpper();
-                            if (!allowedFOstrings.Contains(help))
+                            upperFO = FO.ToUpper();
+                            if (!allowedFOstrings.Contains(upperFO))
                             {
                                 System.IO.File.Delete(FO);
                             }
                         }
                         catch (System.Exception ex)
                         {
-                            Logger.Info("Elster-Bereinigung: Problem beim Löschen der Datei '" + help + "'. " + ex.Message);
+                            Logger.Info("Elster-Bereinigung: Problem beim Löschen der Datei '" + upperFO + "'. " + ex.Message);
                         }
                     }
                 }

@@ -180,14 +180,14 @@ namespace zenneRa
 
                             bool _isdll = false;
 
-                            string[] teststring = line.Split('\\');
+                            string[] lineparts = line.Split('\\');
                             if (line.Contains(@"+!DONTDEL\FA0D.DAT"))
                             {
                                 Console.WriteLine("dsdsd");
                             }
                             // A backslash in the "+" line marks the entry as a file taken from a
                             // component folder.
-                            if (teststring.Length >= 2)
+                            if (lineparts.Length >= 2)
                             {
                                 _isdll = true;
                             }
@@ -195,14 +195,14 @@ namespace zenneRa
                             if (_isdll)
                             {
                                 //Die BWK.DLL und die BIBLIOTHEK.DLL liegen im komp-verzeichnis und müssen dort her kopiert werden.
-                                if (dllKomps.Contains(teststring.First().ToUpper().Substring(1)))
+                                if (dllKomps.Contains(lineparts.First().ToUpper().Substring(1)))
                                 {
-                                    _tmpsourcepath = System.IO.Path.Combine(path2ude, _tmpdestpath, teststring.First().ToUpper().Substring(1));
+                                    _tmpsourcepath = System.IO.Path.Combine(path2ude, _tmpdestpath, lineparts.First().ToUpper().Substring(1));
                                 }
 
                                 if (_isdll && bypass_gefa.Contains(_tmpdestpath.ToUpper()))
                                 {
-                                    _tmpsourcepath = System.IO.Path.Combine(path2ude, teststring.First().ToUpper().Substring(1));
+                                    _tmpsourcepath = System.IO.Path.Combine(path2ude, lineparts.First().ToUpper().Substring(1));
                                 }
 
                                 // For FAKT and WINPLAU the subfolder in the entry is kept, and the
@@ -217,11 +217,11 @@ namespace zenneRa
                             // Drops the leading "+".
                             _tmpfilepath = line.Substring(1);
 
-                            string[] teststring2 = _tmpfilepath.Split('\\');
-                            if (bypass_netsetup.Contains(teststring2.First().ToUpper()))
+                            string[] fileparts = _tmpfilepath.Split('\\');
+                            if (bypass_netsetup.Contains(fileparts.First().ToUpper()))
                             {
                                 //Das NETSETUP-Verzeichnis muss aus der Pfadangabe auf jeden Fall entfernt werden, z.B. "NETSETUP\isdnping.bat". 
-                                _tmpfilepath = String.Join(@"\", teststring2, 1, teststring2.Length - 1);
+                                _tmpfilepath = String.Join(@"\", fileparts, 1, fileparts.Length - 1);
                             }
 
                             if (_tmpdestpath.ToUpper().Contains("NETSETUP"))
@@ -263,7 +263,7 @@ namespace zenneRa
                                 if (_isdll)
                                 {
                                     //bei dlls muss der Ordner von der Pfadangabe entfernt werden, damit die dlls aus dem Root des U-Laufwerks geholt werden.
-                                    string _pfadmitoutdll = string.Join(@"\", teststring, 1, teststring.Length - 1);
+                                    string _pfadmitoutdll = string.Join(@"\", lineparts, 1, lineparts.Length - 1);
 
                                     lstFilecopies.Add(new clsFilecopy(System.IO.Path.Combine(_tmpsourcepath, _pfadmitoutdll), System.IO.Path.Combine(_tmpdestpath, _tmpfilepath), destkompvalue, spversion, CopyStatus.DontKnow));
                                 }

@@ -464,16 +464,16 @@ namespace zenneRa
             foreach (clsDokuInstall item in list2Sort)
             {
                 Console.WriteLine(item.PathAndFile);
-                Boolean TempDifferent = false;
+                Boolean isDuplicate = false;
                 foreach (var item2 in listNew)
                 {
                     if (item.PathAndFile.ToUpper() == item2.PathAndFile.ToUpper())
                     {
-                        TempDifferent = true;
+                        isDuplicate = true;
                         break;
                     }
                 }
-                if (TempDifferent == false)
+                if (isDuplicate == false)
                 {
                     listNew.Add(item);
                 }
@@ -594,23 +594,23 @@ namespace zenneRa
             // anything is copied.
             FBD.ShowDialog();
             // Stays true only if all three files exist; each missing file gets its own message.
-            var _ErrorTrigger = true;
+            var allFilesFound = true;
             if (!File.Exists(Path.Combine(FBD.SelectedPath, "D29A.TXT")))
             {
-                _ErrorTrigger = false;
+                allFilesFound = false;
                 MessageBox.Show("Der ausgewählte Ordner enthält keine D29A.TXT.");
             }
             if (!File.Exists(Path.Combine(FBD.SelectedPath, "D29A.DAT")))
             {
-                _ErrorTrigger = false;
+                allFilesFound = false;
                 MessageBox.Show("Der ausgewählte Ordner enthält keine D29A.DAT.");
             }
             if (!File.Exists(Path.Combine(FBD.SelectedPath, "BHARDLOG.DLL")))
             {
-                _ErrorTrigger = false;
+                allFilesFound = false;
                 MessageBox.Show("Der ausgewählte Ordner enthält keine BHARDLOG.DLL.");
             }
-            if (_ErrorTrigger)
+            if (allFilesFound)
             {
                 try
                 {

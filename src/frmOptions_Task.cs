@@ -5,11 +5,11 @@ namespace zenneRa
 {
     public partial class frmOptions_Task : Form
     {
-        private string txtTaskname;
+        private string taskname;
         public string TaskName
         {
-            get { return txtTaskname; }
-            set { txtTaskname = value; }
+            get { return taskname; }
+            set { taskname = value; }
         }
 
         /// <summary>
@@ -18,7 +18,7 @@ namespace zenneRa
         public frmOptions_Task(string TasknameValue)
         {
             InitializeComponent();
-            txtTaskname = TasknameValue;
+            taskname = TasknameValue;
         }
 
         private void btnNeu_Click(object sender, EventArgs e)

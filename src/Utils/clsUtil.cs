@@ -18,7 +18,7 @@ namespace zenneRa.Utils
         /// </summary>
         public static List<clsnlbDriveList> RemoveDuplicatePaths(List<clsnlbDriveList> list2Sort)
         {
-            List<clsnlbDriveList> clsUniquenlbDriveList = new List<clsnlbDriveList>();
+            List<clsnlbDriveList> uniquenlbDriveList = new List<clsnlbDriveList>();
 
             foreach (clsnlbDriveList drivelist in list2Sort)
             {
@@ -26,7 +26,7 @@ namespace zenneRa.Utils
                 {
                     bool bFound = false;
 
-                    foreach (clsnlbDriveList uniquelist in clsUniquenlbDriveList)
+                    foreach (clsnlbDriveList uniquelist in uniquenlbDriveList)
                     {
                         // Folder names compare ordinally, so entries that differ only in case are
                         // both kept. Entries whose folder is null count as equal.
@@ -38,11 +38,11 @@ namespace zenneRa.Utils
                     }
                     if (!bFound)
                     {
-                        clsUniquenlbDriveList.Add(drivelist);
+                        uniquenlbDriveList.Add(drivelist);
                     }
                 }
             }
-            return clsUniquenlbDriveList;
+            return uniquenlbDriveList;
         }
 
 
