@@ -14,7 +14,6 @@ using System.Runtime.InteropServices;
 using System.Collections.Specialized;
 using System.Web;
 using NLog;
-using System.Security.Authentication;
 
 namespace zenneRa
 {
@@ -24,7 +23,6 @@ namespace zenneRa
 
         private readonly Version requestedversion;
 
-        private const SslProtocols _Tls12 = SslProtocols.Tls12;
         private const SecurityProtocolType Tls12 = SecurityProtocolType.Tls12;
 
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
@@ -399,7 +397,7 @@ namespace zenneRa
                         {
                             // The trailing space separates the exception text from the server body
                             // appended below.
-                            string errorResponse = ex.Message.ToString() + " ";
+                            string errorResponse = ex.Message + " ";
 
                             if (ex.Response != null)
                             {
